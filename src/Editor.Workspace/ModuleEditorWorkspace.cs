@@ -10,7 +10,7 @@ using Editor.Views;
 using Editor.Workspace.Resources.Strings;
 using Editor.Workspace.ViewModels;
 using Editor.Workspace.Views;
-using Microsoft.Practices.Unity;
+using Unity;
 using Prism.Modularity;
 using Prism.Regions;
 using System.Windows;

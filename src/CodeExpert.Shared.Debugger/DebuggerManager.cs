@@ -1,0 +1,7 @@
+namespace CodeExpert.Shared.Debugger
+{
+    public class DebuggerManager
+    {
+        public IEditTimeBehavior EditTimeBehavior { get; set; }
+    }
+}

@@ -1,0 +1,6 @@
+namespace CodeExpert.Shared.Debugger
+{
+    public interface IIntellisensePostItem
+    {
+    }
+}

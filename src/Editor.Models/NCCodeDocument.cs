@@ -1,0 +1,6 @@
+namespace Editor.Models
+{
+    public class NCCodeDocument
+    {
+    }
+}

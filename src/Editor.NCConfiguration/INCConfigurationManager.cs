@@ -1,0 +1,7 @@
+namespace Editor.NCConfiguration
+{
+    public interface INCConfigurationManager
+    {
+        void EditConfigurations();
+    }
+}

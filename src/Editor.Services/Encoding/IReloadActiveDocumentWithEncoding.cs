@@ -1,0 +1,9 @@
+namespace Editor.Services.Encoding
+{
+    public interface IReloadActiveDocumentWithEncoding
+    {
+        bool CanReloadActiveDocument();
+
+        void ReloadActiveDocument();
+    }
+}

@@ -1,0 +1,7 @@
+namespace Editor.Services.FileCompare
+{
+    public interface IFileComparer
+    {
+        void ConfigureAndShowComparison();
+    }
+}

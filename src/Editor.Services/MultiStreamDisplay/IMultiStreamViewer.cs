@@ -1,0 +1,7 @@
+namespace Editor.Services.MultiStreamDisplay
+{
+    public interface IMultiStreamViewer
+    {
+        void ConfigureAndOpenDocument();
+    }
+}

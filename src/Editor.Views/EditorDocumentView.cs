@@ -1,0 +1,7 @@
+namespace Editor.Views
+{
+    public class EditorDocumentView
+    {
+        public static bool EnableContextualTabGroup { get; set; }
+    }
+}
