@@ -125,7 +125,7 @@ namespace Editor.Workspace
             toolItem = container.Resolve<FindReplaceToolItemViewModel>();
             this.documentWorkspaceManager.ToolItems.Add(toolItem);
 
-            documentWorkspaceManager.CommandLineDelegates["machineAssembler"] = _ => _.ExitApplicationOnCompletion(Machine.Services.MachineAssembler.CommandLineSpecification.ExitCode.NoLicense);
+            documentWorkspaceManager.CommandLineDelegates[Machine.Services.MachineAssembler.CommandLineSpecification.Switch.Run] = request => request.ExitApplicationOnCompletion(Machine.Services.MachineAssembler.CommandLineSpecification.ExitCode.NoLicense);
         }
     }
 }
